@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class SlotFader : MonoBehaviour
+{
+	public float StartScale;
+	public float StartAlpha;
+	private SpriteRenderer ThisRenderer;
+
+	void Start()
+	{
+		ThisRenderer = GetComponent<SpriteRenderer>();
+		StartScale = transform.localScale.x;
+		StartAlpha = ThisRenderer.color.a;
+	}
+
+	void Update()
+	{
+		float Alpha = 1.0f;
+		float Scale = 1.0f;
+
+		// Fades with distance from y = 0: fully opaque at |y| = 3, zero at |y| ≈ 3.33, and not
+		// clamped, so |y| = 2 gives alpha 4.
+		Alpha = 1.0f - (Mathf.Abs(transform.position.y) - 3.0f) * 3.0f;
+
+		// Scale stays 1, so these clamps never change it.
+		if(Scale < 0.0f)
+		{
+			Scale = 0.0f;
+		}
+
+		if(Scale > 1.0f)
+		{
+			Scale = 1.0f;
+		}
+
+		ThisRenderer.color = new Color(ThisRenderer.color.r, ThisRenderer.color.g, ThisRenderer.color.b, Alpha * StartAlpha);
+		transform.localScale = new Vector3(Scale * StartScale, Scale * StartScale, Scale * StartScale);
+	}
+
+}
