@@ -17,7 +17,7 @@ static class Program
             $"{n}: {scene.Stuff.Skill[i]}, cooldown {scene.Stuff.SkillCooldowns[i]}")));
         Console.WriteLine("  creeps: " + string.Join(" | ", scene.Neutrals.Names.Select((n, i) => $"{n}: {scene.Neutrals.Descriptions2[i]}")));
 
-        scene.Buttons["ToCards"].OnMouseDown();
+        scene.Buttons["ToCards"].gameObject.SendMessage("OnMouseDown");
         Console.WriteLine($"  ToCards held, scale {scene.Buttons["ToCards"].transform.localScale.x:0.##}");
         Tap("ToCards", 1);
         Console.WriteLine($"  list y {scene.HerWrapper.position.y:0.##}, Axe slot alpha {Alpha(0):0.##}, Dragon Knight slot alpha {Alpha(3):0.##}");
