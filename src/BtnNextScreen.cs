@@ -102,8 +102,7 @@ public class BtnNextScreen : MonoBehaviour {
         {
             MenuWrapper.DOLocalMoveX(0, 0.3f);
             GuidesWrapper.DOLocalMoveX(10, 0.3f);
-            // Background stays at the dimmed grey here, unlike BackToMenu, which restores white.
-            Bg.DOColor(new Color(0.4f, 0.4f, 0.4f), 0.3f);
+            Bg.DOColor(new Color(1, 1, 1), 0.3f);
         }
         if (Type =="ToItems")
         {

@@ -244,10 +244,13 @@ public class CardVidget : MonoBehaviour {
         InfoPic.transform.localPosition = new Vector3(1.5f, RacePic.transform.localPosition.y, RacePic.transform.localPosition.z);
         // The second race icon is hidden by default and only the named heroes below bring it back.
         Race2Pic.transform.localPosition = new Vector3(9999, RacePic.transform.localPosition.y, RacePic.transform.localPosition.z);
-        // Sets a second sprite and text but keeps Race2Pic at x 9999, so only the info line shows
-        // the extra race.
         if (Stuff.Names[Index] == "Dragon Knight")
         {
+            RacePic.transform.localPosition = new Vector3(-1.8f, RacePic.transform.localPosition.y, RacePic.transform.localPosition.z);
+            Race2Pic.transform.localPosition = new Vector3(-0.9f, RacePic.transform.localPosition.y, RacePic.transform.localPosition.z);
+            ClassPic.transform.localPosition = new Vector3(0.0f, RacePic.transform.localPosition.y, RacePic.transform.localPosition.z);
+            SkillPic.transform.localPosition = new Vector3(0.9f, RacePic.transform.localPosition.y, RacePic.transform.localPosition.z);
+            InfoPic.transform.localPosition = new Vector3(1.8f, RacePic.transform.localPosition.y, RacePic.transform.localPosition.z);
             Race2Pic.sprite = Stuff.Races_pics[4];
             T_Info.text = "Human    Dragon    Knight";
         }

@@ -22,6 +22,7 @@ public class Dragger : MonoBehaviour
     {
         MouseY = Camera.main.ScreenToWorldPoint(Input.mousePosition).y;
         StartDragY = Wrapper.transform.position.y;
+        LastSavedY = Wrapper.transform.position.y;
 
     }
     void OnMouseUp()
@@ -49,8 +50,8 @@ public class Dragger : MonoBehaviour
             Wrapper.transform.position = new Vector3(Wrapper.transform.position.x, BotMax, Wrapper.transform.position.z);
         }
 
-        // Per-frame movement used as release speed; the first drag frame measures from the last
-        // stored y.
+        // Per-frame movement used as release speed; the first drag frame measures from the y at
+        // the press.
         DeltaYSpeed = Wrapper.transform.position.y - LastSavedY;
         LastSavedY = Wrapper.transform.position.y;
     }

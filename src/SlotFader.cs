@@ -18,19 +18,17 @@ public class SlotFader : MonoBehaviour
 		float Alpha = 1.0f;
 		float Scale = 1.0f;
 
-		// Fades with distance from y = 0: fully opaque at |y| = 3, zero at |y| ≈ 3.33, and not
-		// clamped, so |y| = 2 gives alpha 4.
+		// Fades with distance from y = 0: fully opaque up to |y| = 3, zero from |y| ≈ 3.33.
 		Alpha = 1.0f - (Mathf.Abs(transform.position.y) - 3.0f) * 3.0f;
 
-		// Scale stays 1, so these clamps never change it.
-		if(Scale < 0.0f)
+		if(Alpha < 0.0f)
 		{
-			Scale = 0.0f;
+			Alpha = 0.0f;
 		}
 
-		if(Scale > 1.0f)
+		if(Alpha > 1.0f)
 		{
-			Scale = 1.0f;
+			Alpha = 1.0f;
 		}
 
 		ThisRenderer.color = new Color(ThisRenderer.color.r, ThisRenderer.color.g, ThisRenderer.color.b, Alpha * StartAlpha);

@@ -87,7 +87,7 @@ public class SpritesAndStuff : MonoBehaviour
             if (Race[w] == "Dragon") { RaceText[w] = "(3) All dragons start with full mana."; }
             if (Race[w] == "Elemental") { RaceText[w] = "Have chance to turn MELEE attacker into a stone for 4s" + "<br>" + "<br>" + "(2) + Your elemental have chance 30%" + "<br>" + "(4) + ALL your heroes have chance 30%"; }
             if (Race[w] == "Elf") { RaceText[w] = "Elfs have chance to evade attacks" + "<br>" + "<br>" + "(3) 20% total evade chance" + "<br>" + "(6) 40% total evade chance" + "<br>" + "(9) 58% total evade chance"; }
-            if (Race[w] == "Human") { RaceText[w] = "Gives all Humans ability to silence target for 4s" + "<br>" + "<br>" + "(2) 25% total chance to silence" + "<br>" + "(4) 40% total chance to silence" + "<br>" + "(4) 58% total chance to silence";}
+            if (Race[w] == "Human") { RaceText[w] = "Gives all Humans ability to silence target for 4s" + "<br>" + "<br>" + "(2) 25% total chance to silence" + "<br>" + "(4) 40% total chance to silence" + "<br>" + "(6) 58% total chance to silence";}
             if (Race[w] == "Naga") { RaceText[w] = "Gives magic resistence to ALL units" + "<br>" + "<br>" + "(2) 30% total magic resistace" + "<br>" + "(4) 56% total magic resistance"; }
             // This text has only one "<br>", so its two sentences appear on consecutive lines with
             // no blank line between them.
@@ -116,7 +116,7 @@ public class SpritesAndStuff : MonoBehaviour
             if (Class[w] == "DemonHunter") { ClassText[w] = "(1) Enemy Demons loose their power" + "<br>" + "(2) Your Demons keeps their power"; }
             if (Class[w] == "Druid") { ClassText[w] = "Note. You need different druids to make it work." + "<br>" + "<br>" + "(2) Two similar Tier_1 heroes upgrades to Tier_2" + "<br>" + "(4) Two similar Tier_2 heroes upgrades Tier_3"; }
             if (Class[w] == "Hunter") { ClassText[w] = "Gives your Hunters bonus damage and chance to pierce through evasion" + "<br>" + "<br>" + "(3) 30 bonus damage, 30% chance" + "<br>" + "(6) 70 total bonus damage, 58% total chance"; }
-            if (Class[w] == "Knight") { ClassText[w] = "Gives physical (30 armor) and magic (75%) shileds." + "<br>" + "<br>" + "(2) 25% chance on being hit" + "<br>" + "(4) 51% total chance on being hit" + "<br>" + "(4) 69% total chance on being hit"; }
+            if (Class[w] == "Knight") { ClassText[w] = "Gives physical (30 armor) and magic (75%) shileds." + "<br>" + "<br>" + "(2) 25% chance on being hit" + "<br>" + "(4) 51% total chance on being hit" + "<br>" + "(6) 69% total chance on being hit"; }
             if (Class[w] == "Mage") { ClassText[w] = "Lowers ALL enemies magic resistence" + "<br>" + "<br>" + "(3) minus 40% total magic resist" + "<br>" + "(6) minus 64% total magic resist";  }
             if (Class[w] == "Mech") { ClassText[w] = "Gives passive HP regeneration to your Mechs" + "<br>" + "<br>" + "(3) 15 hp/s total bonus" + "<br>" + "(6) 40 hp/s total bonus";}
             // A class with a single tier produces a one-line text with no "<br>".

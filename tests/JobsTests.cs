@@ -74,7 +74,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void One_race_cards_hide_the_second_race_and_Dragon_Knight_names_it_on_the_info_line()
+    public void One_race_cards_hide_the_second_race_and_Dragon_Knight_shows_both_races()
     {
         scene.StartAll();
         var card = scene.Card;
@@ -84,7 +84,7 @@ public class JobsTests
         Assert.Equal("Orc    Warrior", card.T_Info.text);
         Assert.Equal(new Color(0.9f, 0.9f, 1), card.T_Name.color);
         card.FormVidget(3);
-        Assert.Equal(9999, card.Race2Pic.transform.localPosition.x);
+        Assert.Equal(new[] { -1.8f, -0.9f }, new[] { card.RacePic.transform.localPosition.x, card.Race2Pic.transform.localPosition.x });
         Assert.Equal("Human    Dragon    Knight", card.T_Info.text);
         Assert.Equal("Knight", card.ClassPic.sprite.name);
     }
@@ -211,6 +211,15 @@ public class JobsTests
         Assert.Equal(4, scene.HerWrapper.position.y);
         scene.Drag(scene.Dragger, 960, 2000);
         Assert.Equal(7, scene.HerWrapper.position.y);
+
+        // A slow flick glides short of the limit; a tap after it moves nothing.
+        scene.Drag(scene.Dragger, 960, 950, 940);
+        scene.Wait(0.5f);
+        var glided = scene.HerWrapper.position.y;
+        Assert.InRange(glided, 6.2f, 6.6f);
+        scene.Drag(scene.Dragger, 960, 960);
+        scene.Wait(0.5f);
+        Assert.Equal(glided, scene.HerWrapper.position.y, 3);
     }
 
     [Fact]
@@ -220,11 +229,11 @@ public class JobsTests
         scene.Frame();
         var axe = scene.HeroSlots[0];
         Assert.Equal(2.5f, axe.transform.position.y);
-        Assert.Equal(2.5f, Alpha(axe), 3);
+        Assert.Equal(1, Alpha(axe));
         scene.HerWrapper.localPosition = new Vector3(0, 4.6f, 0);
         scene.Frame();
         Assert.Equal(0.7f, Alpha(axe), 3);
-        Assert.Equal(1.3f, Alpha(scene.HeroSlots[3]), 3);
+        Assert.Equal(1, Alpha(scene.HeroSlots[3]));
     }
 
     [Fact]
