@@ -7,7 +7,7 @@ using Xunit;
 // The engine's stand-ins hold static state (the tweens, the mouse, the ad service): one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class JobsTests
+public class GuideTests
 {
     readonly Scene scene = new Scene();
 
